@@ -1,5 +1,3 @@
-using Comet.Utils;
-using Comet.Utils.StringNormalizationHelper;
 using System;
 using CalleLia.Consts;
 using CalleLia.Enums;

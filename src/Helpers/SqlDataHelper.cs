@@ -210,10 +210,8 @@ namespace CalleLia.Helpers
                     return ResourcesHelperCommon.GetString("LoraSensor", ln);
                 case Enums.DeviceSerieEnum.WebSensor2:
                     return ResourcesHelperCommon.GetString("WebSensor2", ln);
-                // The message names EnumToName rather than this method, so a failure here reads as
-                // if it came from EnumToName.
                 default:
-                    throw new InvalidOperationException($"{nameof(SqlDataHelper)}.{nameof(EnumToName)} Unknown {nameof(serie)}: {serie}");
+                    throw new InvalidOperationException($"{nameof(SqlDataHelper)}.{nameof(EnumToNameUI)} Unknown {nameof(serie)}: {serie}");
             }
         }
 
@@ -239,7 +237,7 @@ namespace CalleLia.Helpers
                 case 7:
                     return EnumToNameUI(Enums.DeviceSerieEnum.WebSensor2, ln);
                 default:
-                    throw new InvalidOperationException($"{nameof(SqlDataHelper)}.{nameof(SerieIdToEnum)} Unknown {nameof(serieId)}: {serieId}");
+                    throw new InvalidOperationException($"{nameof(SqlDataHelper)}.{nameof(SerieIdToNameUI)} Unknown {nameof(serieId)}: {serieId}");
             }
         }
 

@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+
+namespace CalleLia.Consts
+{
+	public static class LoraSensorConsts
+	{
+		// GENERIC identification mapping per device model
+		private static readonly Dictionary<byte, DevSpec> devSpecs = new Dictionary<byte, DevSpec>()
+		{
+			{ 1, new DevSpec { Model = "L0110", ChSpecs = new[] {
+				new ChannelSpec { ChNum = 1, Quantity = "T" } } } },
+			{ 2, new DevSpec { Model = "L3120", ChSpecs = new[] {
+				new ChannelSpec { ChNum = 1, Quantity = "T" },
+				new ChannelSpec { ChNum = 2, Quantity = "RH" } } } },
+		};
+		/// <summary>
+		/// An unknown kind throws ArgumentException.
+		/// </summary>
+		public static DevSpec GetDevSpec(byte kind)
+		{
+			if (!devSpecs.ContainsKey(kind))
+				throw new ArgumentException(
+					string.Format("{0}.{1} Unknown kind ({2})", nameof(LoraSensorConsts), nameof(GetDevSpec), kind)
+					);
+			return devSpecs[kind];
+		}
+
+		public class DevSpec
+		{
+			public string Model { get; set; }
+			internal ChannelSpec[] ChSpecs { get; set; }
+
+			public ChannelSpec GetChSpec(byte chNum)
+			{
+				var chSpec = ChSpecs.FirstOrDefault(x => x.ChNum == chNum);
+				if (chSpec == null)
+					throw new ArgumentException(
+						string.Format("{0}.{1} Unknown chNum ({2})", nameof(LoraSensorConsts), nameof(GetChSpec), chNum)
+						);
+				return chSpec;
+			}
+		}
+
+		public class ChannelSpec
+		{
+			public int ChNum { get; set; }
+			public string Quantity { get; set; }
+		}
+	}
+}
