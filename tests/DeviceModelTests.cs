@@ -70,7 +70,8 @@ namespace CalleLia.Tests
 			var ex = Assert.Throws<ArgumentException>(() => ChannelDescHelperCommon.GetChannelDesc(DeviceSerieEnum.Sigfox, 2, SigfoxChNumsTableConsts.CH_NUM__2, null, null, null, null, null, null));
 			Assert.Equal("SigfoxConsts.GetChSpec Unknown chNum (2)", ex.Message);
 			Assert.Throws<ArgumentException>(() => ChannelDescHelperCommon.GetChannelDesc(DeviceSerieEnum.LoraSensor, 9, 1, null, null, null, null, null, null));
-			Assert.Throws<NotImplementedException>(() => ChannelDescHelperCommon.GetChannelDesc((DeviceSerieEnum)7, 1, 1, null, null, null, null, null, null));
+			var notImpl = Assert.Throws<NotImplementedException>(() => ChannelDescHelperCommon.GetChannelDesc((DeviceSerieEnum)7, 1, 1, null, null, null, null, null, null));
+			Assert.Equal("ChannelDescHelperCommon.GetChannelDesc unknown SerieId (7)", notImpl.Message);
 		}
 	}
 }

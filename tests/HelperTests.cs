@@ -59,7 +59,8 @@ namespace CalleLia.Tests
 		{
 			var cfg = (koef: 2, min: 30.0, max: 120.0, decPlaces: 1);
 			Assert.Equal(7, LoraSensorConstsHelper.ExtPt1000ProbeCfg.ToByte(cfg, 120.1, 7));
-			Assert.Throws<ArgumentOutOfRangeException>(() => LoraSensorConstsHelper.ExtPt1000ProbeCfg.ToByte(cfg, 120.1));
+			var ex = Assert.Throws<ArgumentOutOfRangeException>(() => LoraSensorConstsHelper.ExtPt1000ProbeCfg.ToByte(cfg, 120.1));
+			Assert.Contains("LoraSensorConstsHelper.ExtPt1000ProbeCfg.ToByte: out of range", ex.Message);
 		}
 
 		[Fact]

@@ -88,7 +88,7 @@ namespace CalleLia.Helpers
 				default:
 					// Series not listed here, including any added to the enum later, throw instead
 					// of returning a default name.
-					throw new NotImplementedException($"{nameof(ChannelDescHelperCommon)}.{nameof(GetChannelDesc)} unknown SerieId ({serie}");
+					throw new NotImplementedException($"{nameof(ChannelDescHelperCommon)}.{nameof(GetChannelDesc)} unknown SerieId ({serie})");
 			}
 		}
 	}

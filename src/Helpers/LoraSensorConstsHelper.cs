@@ -26,7 +26,7 @@ namespace CalleLia.Helpers
 				if (defWhenOutOfRange != null)
 					return defWhenOutOfRange ?? 0;
 				throw new ArgumentOutOfRangeException(
-					nameof(LoraSensorConstsHelper) + nameof(ExtPt1000ProbeCfg) + ".ToByte: out of range (" + ToFriendlyString(cfg, val) + ")"
+					nameof(LoraSensorConstsHelper) + "." + nameof(ExtPt1000ProbeCfg) + ".ToByte: out of range (" + ToFriendlyString(cfg, val) + ")"
 					);
 			}
 
