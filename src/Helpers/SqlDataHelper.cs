@@ -93,20 +93,20 @@ namespace CalleLia.Helpers
             switch (serieId)
             {
                 // These ids must stay in step with EnumToSerieId, IsKnownSerieId and
-                // SerieIdToNameUI, since each keeps its own copy of the same 1 to 7 table.
-                case 1: // "Sigfox";
+                // SerieIdToNameUI, since each keeps its own switch over the SeriesTableConsts ids.
+                case Consts.SeriesTableConsts.ID__SIGFOX:
                     return Enums.DeviceSerieEnum.Sigfox;
-                case 2: // "ULogger";
+                case Consts.SeriesTableConsts.ID__ULOGGER:
                     return Enums.DeviceSerieEnum.ULogger;
-                case 3: // "WifiSensor";
+                case Consts.SeriesTableConsts.ID__WIFISENSOR:
                     return Enums.DeviceSerieEnum.WifiSensor;
-                case 4: // "WebSensor";
+                case Consts.SeriesTableConsts.ID__WEBSENSOR:
                     return Enums.DeviceSerieEnum.WebSensor;
-                case 5: // "MS";
+                case Consts.SeriesTableConsts.ID__MS:
                     return Enums.DeviceSerieEnum.MS;
-                case 6: // "LoraSensor";
+                case Consts.SeriesTableConsts.ID__LORASENSOR:
                     return Enums.DeviceSerieEnum.LoraSensor;
-                case 7: // "WebSensor2";
+                case Consts.SeriesTableConsts.ID__WEBSENSOR2:
                     return Enums.DeviceSerieEnum.WebSensor2;
                 default:
                     throw new InvalidOperationException($"{nameof(SqlDataHelper)}.{nameof(SerieIdToEnum)} Unknown {nameof(serieId)}: {serieId}");
@@ -121,13 +121,13 @@ namespace CalleLia.Helpers
         {
             switch (serieId)
             {
-                case 1: // "Sigfox";
-                case 2: // "ULogger";
-                case 3: // "WifiSensor";
-                case 4: // "WebSensor";
-                case 5: // "MS";
-                case 6: // "LoraSensor";
-                case 7: // "WebSensor2";
+                case Consts.SeriesTableConsts.ID__SIGFOX:
+                case Consts.SeriesTableConsts.ID__ULOGGER:
+                case Consts.SeriesTableConsts.ID__WIFISENSOR:
+                case Consts.SeriesTableConsts.ID__WEBSENSOR:
+                case Consts.SeriesTableConsts.ID__MS:
+                case Consts.SeriesTableConsts.ID__LORASENSOR:
+                case Consts.SeriesTableConsts.ID__WEBSENSOR2:
                     return true;
                 default:
                     return false;
@@ -143,19 +143,19 @@ namespace CalleLia.Helpers
             switch (serie)
             {
                 case Enums.DeviceSerieEnum.Sigfox:
-                    return 1;
+                    return Consts.SeriesTableConsts.ID__SIGFOX;
                 case Enums.DeviceSerieEnum.ULogger:
-                    return 2;
+                    return Consts.SeriesTableConsts.ID__ULOGGER;
                 case Enums.DeviceSerieEnum.WifiSensor:
-                    return 3;
+                    return Consts.SeriesTableConsts.ID__WIFISENSOR;
                 case Enums.DeviceSerieEnum.WebSensor:
-                    return 4;
+                    return Consts.SeriesTableConsts.ID__WEBSENSOR;
                 case Enums.DeviceSerieEnum.MS:
-                    return 5;
+                    return Consts.SeriesTableConsts.ID__MS;
                 case Enums.DeviceSerieEnum.LoraSensor:
-                    return 6;
+                    return Consts.SeriesTableConsts.ID__LORASENSOR;
                 case Enums.DeviceSerieEnum.WebSensor2:
-                    return 7;
+                    return Consts.SeriesTableConsts.ID__WEBSENSOR2;
                 // Reached for an enum value cast from an integer outside the seven named series,
                 // or for a series added to the enum but not here.
                 default:
@@ -222,19 +222,19 @@ namespace CalleLia.Helpers
             // together when a series is added.
             switch (serieId)
             {
-                case 1:
+                case Consts.SeriesTableConsts.ID__SIGFOX:
                     return EnumToNameUI(Enums.DeviceSerieEnum.Sigfox, ln);
-                case 2:
+                case Consts.SeriesTableConsts.ID__ULOGGER:
                     return EnumToNameUI(Enums.DeviceSerieEnum.ULogger, ln);
-                case 3:
+                case Consts.SeriesTableConsts.ID__WIFISENSOR:
                     return EnumToNameUI(Enums.DeviceSerieEnum.WifiSensor, ln);
-                case 4:
+                case Consts.SeriesTableConsts.ID__WEBSENSOR:
                     return EnumToNameUI(Enums.DeviceSerieEnum.WebSensor, ln);
-                case 5:
+                case Consts.SeriesTableConsts.ID__MS:
                     return EnumToNameUI(Enums.DeviceSerieEnum.MS, ln);
-                case 6:
+                case Consts.SeriesTableConsts.ID__LORASENSOR:
                     return EnumToNameUI(Enums.DeviceSerieEnum.LoraSensor, ln);
-                case 7:
+                case Consts.SeriesTableConsts.ID__WEBSENSOR2:
                     return EnumToNameUI(Enums.DeviceSerieEnum.WebSensor2, ln);
                 default:
                     throw new InvalidOperationException($"{nameof(SqlDataHelper)}.{nameof(SerieIdToNameUI)} Unknown {nameof(serieId)}: {serieId}");
