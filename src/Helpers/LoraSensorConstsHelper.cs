@@ -20,7 +20,7 @@ namespace CalleLia.Helpers
 			{
 				// The encoded byte is val times koef, rounded. E.g. val 25.5 with koef 2 gives 51.
 				// The scaled value must fit 0-255.
-				if (CheckRange((cfg), val))
+				if (CheckRange(cfg, val))
 					return (byte)Math.Round(val * cfg.koef);
 				// Supplying a default replaces the exception for out-of-range values.
 				if (defWhenOutOfRange != null)

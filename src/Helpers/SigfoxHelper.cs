@@ -23,7 +23,7 @@ namespace CalleLia.Helpers
 			if(str.Length == 0)
 				throw new ArgumentException($"Argument {nameof(arr)} has all bytes set to zero.");
 			// Trims the leading zero nibble left by the first byte's two-digit hex.
-			return str.ToString().TrimStart(new[] { '0' }); ;
+			return str.ToString().TrimStart(new[] { '0' });
 		}
 
 		/// <summary>
