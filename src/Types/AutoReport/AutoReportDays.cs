@@ -7,7 +7,7 @@ namespace CalleLia.Types.AutoReport {
 	/// </summary>
 	[Flags]
 	public enum AutoReportDays : byte {
-		// for System.Text.Josn de/serialization issues packing into one string
+		// for System.Text.Json de/serialization issues packing into one string
 		Default = 0,
 		Sunday = 1,
 		Monday = 2,
